@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Start and Update are empty, so this component does nothing.
+/// </summary>
+public class EkranDegistir : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

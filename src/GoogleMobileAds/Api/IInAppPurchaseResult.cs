@@ -1,0 +1,12 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// A completed purchase. Calling FinishPurchase concludes it.
+    /// </summary>
+    public interface IInAppPurchaseResult
+    {
+        string ProductId { get; }
+
+        void FinishPurchase();
+    }
+}

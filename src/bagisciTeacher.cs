@@ -1,0 +1,68 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+
+/// <summary>
+/// Supporter card: fills its texts from inspector values and downloads its photo from
+/// kisininResimLinki.
+/// </summary>
+public class bagisciTeacher : MonoBehaviour {
+
+    Text tesekkur;
+    RawImage kisininResmi;
+    Text kisininIsYeri;
+    public string kisininIsi;
+    Text kisininIsimYeri;
+    public string kisininIsmi;
+    Text kisininButonYeri;
+    public string kisininButonIsmi;
+    public string kisininResimLinki;
+    public string kisininPatorYouLinki;
+    string url;
+    Texture2D img;
+    bool goster;
+    public RawImage bos;
+
+    // Use this for initialization
+    private void Start()
+    {
+
+        kisininResmi = GetComponent<RawImage>();
+        // Child order is fixed: 0 is the job text with the name text as its child, 1 is the button
+        // with its label, 2 is the thanks text.
+        tesekkur = gameObject.transform.GetChild(2).GetComponent<Text>();
+        kisininIsYeri = gameObject.transform.GetChild(0).GetComponent<Text>();
+        kisininIsimYeri = gameObject.transform.GetChild(0).GetChild(0).GetComponent<Text>();
+        kisininButonYeri = gameObject.transform.GetChild(1).GetChild(0).GetComponent<Text>();
+        kisininIsimYeri.text = kisininIsmi;
+        kisininIsYeri.text = kisininIsi;
+        kisininButonYeri.text = kisininButonIsmi;
+        //production resimleri açmaya başlıyoruz.
+
+
+        StartCoroutine(resmiAc());
+    }
+
+
+    public void openLink()
+    {
+        Application.OpenURL(kisininPatorYouLinki);
+    }
+
+    IEnumerator resmiAc()
+    {
+        url = kisininResimLinki;
+        WWW
+        linkone = new WWW(url);
+        yield return linkone;
+        img = linkone.texture;
+        kisininResmi.texture = img;
+        tesekkur.text = string.Empty;
+        // With an empty link, the downloaded texture is replaced by no photo and a thank-you text.
+        if (kisininResimLinki == string.Empty)
+        {
+            kisininResmi.texture = null;
+            tesekkur.text = "Teşekkürler";
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component. Adding it to an object changes nothing.
+/// </summary>
+public class degerkaydettir : MonoBehaviour {
+
+}
