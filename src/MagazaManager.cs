@@ -247,7 +247,7 @@ public class MagazaManager : MonoBehaviour {
             {
                 OrtakKullanilanlar.control.ShowUyari("Star", "Üzgünüz! Yeterli starınız yok.Video seyrederek elde edebilirsiniz :)");
             }
-        }else if(OrtakKullanilanlar.control.sekilSayisi != 30 || OrtakKullanilanlar.control.sekilSayisi != 18)
+        }else if(OrtakKullanilanlar.control.sekilSayisi != 30 || OrtakKullanilanlar.control.sekilCesidi != 18)
         {
             if (OrtakKullanilanlar.control.dilSecimi == 0)
             {
