@@ -53,6 +53,7 @@ public static class Program
             case "focus": Player.Focus(bool.Parse(p[1])); return;
             case "pause": Player.Pause(bool.Parse(p[1])); return;
             case "ad": Advertisement.nextResult = Enum.Parse<ShowResult>(p[1]); return;
+            case "nofill": GoogleMobileAds.Api.InterstitialAd.noFill = int.Parse(p[1]); return;
             case "quit": Application.Quit(); return;
         }
         Type tip = typeof(OrtakKullanilanlar).Assembly.GetType(p[0]) ?? throw new ArgumentException("no type " + p[0]);

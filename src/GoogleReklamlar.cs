@@ -11,6 +11,7 @@ public class GoogleReklamlar : MonoBehaviour
     public bool testMod;
     private BannerView bannerUstReklam, bannerAltReklam;
     private InterstitialAd interstitialReklam;
+    private Coroutine interstitialBekleme;
     public string bannerIDUst = "ca-app-pub-0000000000000000/1111111111";
     public string bannerIDAlt = "ca-app-pub-0000000000000000/2222222222";
     public string interstitialID = "ca-app-pub-0000000000000000/3333333333";
@@ -93,6 +94,7 @@ public class GoogleReklamlar : MonoBehaviour
         // Removing the handler before adding it keeps exactly one subscription.
         interstitialReklam.OnAdClosed -= InterstitialDelegate;
        interstitialReklam.OnAdClosed += InterstitialDelegate;
+        interstitialReklam.OnAdFailedToLoad += InterstitialDelegate;
         AdRequest istek;
         if (testMod)
         {
@@ -106,7 +108,8 @@ public class GoogleReklamlar : MonoBehaviour
     }
 
     /// <summary>
-    /// Each closed interstitial starts loading the next one, so one is ready for the next call.
+    /// Each closed interstitial, or one that failed to load, starts loading the next one, so one is
+    /// ready for the next call.
     /// </summary>
     public void InterstitialDelegate(object sender, System.EventArgs args)
     {
@@ -184,8 +187,9 @@ public class GoogleReklamlar : MonoBehaviour
         {
             instance.InterstitialReklamAl();
         }
-        instance.StopCoroutine(instance.InsterstitialCoroutine());
-        instance.StartCoroutine(instance.InsterstitialCoroutine());
+        if (instance.interstitialBekleme != null)
+            instance.StopCoroutine(instance.interstitialBekleme);
+        instance.interstitialBekleme = instance.StartCoroutine(instance.InsterstitialCoroutine());
       
     }
 

@@ -58,11 +58,13 @@ public class bagisciTeacher : MonoBehaviour {
         img = linkone.texture;
         kisininResmi.texture = img;
         tesekkur.text = string.Empty;
-        // With an empty link, the downloaded texture is replaced by no photo and a thank-you text.
-        if (kisininResimLinki == string.Empty)
+        // With an empty link or a failed download, the downloaded texture is replaced by no photo
+        // and a thank-you text.
+        if (kisininResimLinki == string.Empty || linkone.error != null)
         {
             kisininResmi.texture = null;
             tesekkur.text = "Teşekkürler";
         }
+        linkone.Dispose();
     }
 }

@@ -60,11 +60,12 @@ public class oyunReklam : MonoBehaviour
     void oyunSec()
     {
         oyunNumarasi[sifir] = Random.Range(sifir, oyun.Count);
-        // With two panels, the draw repeats until both panels show different games.
+        // With two panels and more than one game, the draw repeats until both panels show
+        // different games.
         if (oyunPanel.Length == iki)
         {
             oyunNumarasi[bir] = Random.Range(sifir, oyun.Count);
-            if (oyunNumarasi[sifir] == oyunNumarasi[bir])
+            if (oyunNumarasi[sifir] == oyunNumarasi[bir] && oyun.Count > bir)
             {
                 this.oyunSec();
                 return;

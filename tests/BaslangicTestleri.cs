@@ -51,6 +51,12 @@ public class BaslangicTestleri
         Assert.Contains("interstitial ca-app-pub-0000000000000000/3333333333 shown, then closed\n"
             + "Google Mobile Ads: interstitial ca-app-pub-0000000000000000/3333333333 destroyed\n"
             + "Google Mobile Ads: interstitial ca-app-pub-0000000000000000/3333333333 loaded", cikti);
+
+        // The load after that show gets no ad: it is asked again, so the next call still shows one.
+        GoogleMobileAds.Api.InterstitialAd.noFill = 1;
+        GoogleReklamlar google = Oyun.Bul<GoogleReklamlar>();
+        cikti = Oyun.Cikti(() => { google.buyukReklam(); google.buyukReklam(); Player.Run(0.1f); });
+        Assert.Equal(2, cikti.Split("3333333333 shown").Length - 1);
     }
 
     [Fact]

@@ -198,7 +198,7 @@ namespace UnityEngine
     /// <summary>
     /// Downloads an http(s) or file address when it is made, so it is done by the first yield.
     /// </summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         public readonly string error;
@@ -217,6 +217,13 @@ namespace UnityEngine
                 error = e.Message;
             }
             texture = new Texture2D(bytes);
+        }
+
+        /// <summary>
+        /// The download is over once it is made, so nothing is held to release.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

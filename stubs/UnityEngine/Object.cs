@@ -153,6 +153,11 @@ namespace UnityEngine
             Player.coroutines.RemoveAll(c => c.routine == routine);
         }
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            Player.coroutines.Remove(routine);
+        }
+
         /// <summary>
         /// Calls an engine message such as Start or OnApplicationQuit, when the script has it.
         /// </summary>

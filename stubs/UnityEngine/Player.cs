@@ -146,6 +146,7 @@ namespace UnityEngine
             Advertisement.nextResult = ShowResult.Finished;
             Advertisement.initialized = false;
             UnityPurchasing.paysForTests = false;
+            GoogleMobileAds.Api.InterstitialAd.noFill = 0;
             foreach (Type type in typeof(Player).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour))))
             {
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral))

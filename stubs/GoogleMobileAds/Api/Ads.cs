@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads plug-in's ad classes (GoogleMobileAds.Api): not its code. An
 // ad service is not rebuilt: each call is logged with Debug.Log so a run shows which ads a screen
-// asked for, and an interstitial is closed as soon as it is shown.
+// asked for, an interstitial is closed as soon as it is shown, and InterstitialAd.noFill makes
+// loads fail.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -80,10 +81,24 @@ namespace GoogleMobileAds.Api
             this.adUnitId = adUnitId;
         }
 
+        /// <summary>
+        /// Not the plug-in's API: how many of the next loads get no ad, set by the start program or
+        /// a test.
+        /// </summary>
+        public static int noFill;
+
         public event EventHandler<EventArgs> OnAdClosed;
+        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 
         public void LoadAd(AdRequest request)
         {
+            if (noFill > 0)
+            {
+                noFill--;
+                Debug.Log("Google Mobile Ads: interstitial " + adUnitId + " failed to load" + request);
+                OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs());
+                return;
+            }
             loaded = true;
             Debug.Log("Google Mobile Ads: interstitial " + adUnitId + " loaded" + request);
         }
