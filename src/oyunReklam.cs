@@ -110,11 +110,10 @@ public class oyunReklam : MonoBehaviour
     IEnumerator resimDegis1()
     {
         // The int overload excludes the upper bound, so the wait is 3 to 7 seconds.
-        int zaman = (int)Random.Range(uc, sekiz);
+        int zaman = Random.Range(uc, sekiz);
 
-        int index;
         // The upper bound is excluded, so the index stays within resimler.
-        index = (int)Random.Range(sifir, this.oyun[oyunNumarasi[sifir]].resimler.Length);
+        int index = Random.Range(sifir, this.oyun[oyunNumarasi[sifir]].resimler.Length);
         oyunImage[sifir].sprite = this.oyun[oyunNumarasi[sifir]].resimler[index];
 
 
@@ -126,10 +125,9 @@ public class oyunReklam : MonoBehaviour
 
     IEnumerator resimDegis2()
     {
-        int zaman = (int)Random.Range(uc, sekiz);
+        int zaman = Random.Range(uc, sekiz);
 
-        int index;
-        index = (int)Random.Range(sifir, oyun[oyunNumarasi[bir]].resimler.Length);
+        int index = Random.Range(sifir, oyun[oyunNumarasi[bir]].resimler.Length);
         oyunImage[bir].sprite = oyun[oyunNumarasi[bir]].resimler[index];
 
         yield return new WaitForSeconds(zaman);
