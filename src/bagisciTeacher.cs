@@ -18,8 +18,6 @@ public class bagisciTeacher : MonoBehaviour {
     public string kisininButonIsmi;
     public string kisininResimLinki;
     public string kisininPatorYouLinki;
-    string url;
-    Texture2D img;
     bool goster;
     public RawImage bos;
 
@@ -51,12 +49,9 @@ public class bagisciTeacher : MonoBehaviour {
 
     IEnumerator resmiAc()
     {
-        url = kisininResimLinki;
-        WWW
-        linkone = new WWW(url);
+        WWW linkone = new WWW(kisininResimLinki);
         yield return linkone;
-        img = linkone.texture;
-        kisininResmi.texture = img;
+        kisininResmi.texture = linkone.texture;
         tesekkur.text = string.Empty;
         // With an empty link or a failed download, the downloaded texture is replaced by no photo
         // and a thank-you text.
